@@ -22,6 +22,7 @@ public partial class SendEmail : System.Web.UI.Page
         body += "Datos del contacto";
         body += "\n\nNombre: " + name;
         body += "\nEmail: " + email;
+        body += "\nTelefono: " + phone;
         body += "\n\n" + message;
 
         Send(email, subject, body);
