@@ -30,7 +30,7 @@ public partial class SendEmail : System.Web.UI.Page
 
     private void Send(string email, string subject, string body)
     {
-        MailMessage correo = new MailMessage();
+        using MailMessage correo = new MailMessage();
         correo.From = new MailAddress("contacto@sitio-web.example");
         // The e-mail field may hold several addresses separated by ';'; each one, trimmed, becomes
         // a reply-to, so answering the inquiry reaches the visitor. An empty or malformed entry
@@ -46,7 +46,7 @@ public partial class SendEmail : System.Web.UI.Page
         correo.Subject = subject;
         correo.Body += body;
         // Send blocks the request until the local mail server accepts the message.
-        SmtpClient smtp = new SmtpClient();
+        using SmtpClient smtp = new SmtpClient();
         smtp.Host = "localhost";
         smtp.Send(correo);
     }
